@@ -1,0 +1,32 @@
+namespace RefLANBEVIA.Web.Servicies
+{
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.Web.Services.Description;
+    using System.Web.Services.Protocols;
+    using System.Web.Services.Configuration;
+    using System.Xml.Serialization;
+
+    [GeneratedCode("wsdl", "4.0.30319.1"), DesignerCategory("code"), DebuggerStepThrough]
+    public class loginCompletedEventArgs : AsyncCompletedEventArgs
+    {        
+        private object[] results;
+        
+        internal loginCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+        
+        public GetLoginResponse Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                GetLoginResponse e = ((GetLoginResponse)(this.results[0]));
+                return e;
+            }
+        }
+    }
+}

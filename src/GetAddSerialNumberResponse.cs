@@ -1,0 +1,7 @@
+namespace RefLANBEVIA.Web.Servicies
+{
+    public class GetAddSerialNumberResponse
+    {
+        public bool Success;
+    }
+}

@@ -1,0 +1,8 @@
+namespace RefLANBEVIA.Web.Servicies
+{
+    public class GetUpdatePointsResponse
+    {
+        public bool Success;
+        public int Points;
+    }
+}

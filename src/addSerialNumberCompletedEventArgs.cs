@@ -24,8 +24,7 @@ namespace RefLANBEVIA.Web.Servicies
         public GetAddSerialNumberResponse Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                GetAddSerialNumberResponse e = ((GetAddSerialNumberResponse)(this.results[0]));
-                return e;
+                return ((GetAddSerialNumberResponse)(this.results[0]));
             }
         }
     }

@@ -24,8 +24,7 @@ namespace RefLANBEVIA.Web.Servicies
         public GetNewsResponse Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                GetNewsResponse e = ((GetNewsResponse)(this.results[0]));
-                return e;
+                return ((GetNewsResponse)(this.results[0]));
             }
         }
     }

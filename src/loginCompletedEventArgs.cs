@@ -24,8 +24,7 @@ namespace RefLANBEVIA.Web.Servicies
         public GetLoginResponse Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                GetLoginResponse e = ((GetLoginResponse)(this.results[0]));
-                return e;
+                return ((GetLoginResponse)(this.results[0]));
             }
         }
     }

@@ -24,8 +24,7 @@ namespace RefLANBEVIA.Web.Servicies
         public GetPasswordRecoveryResponse Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                GetPasswordRecoveryResponse e = ((GetPasswordRecoveryResponse)(this.results[0]));
-                return e;
+                return ((GetPasswordRecoveryResponse)(this.results[0]));
             }
         }
     }

@@ -24,8 +24,7 @@ namespace RefLANBEVIA.Web.Servicies
         public GetRegistrationResponse Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                GetRegistrationResponse e = ((GetRegistrationResponse)(this.results[0]));
-                return e;
+                return ((GetRegistrationResponse)(this.results[0]));
             }
         }
     }

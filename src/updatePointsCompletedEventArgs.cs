@@ -24,8 +24,7 @@ namespace RefLANBEVIA.Web.Servicies
         public GetUpdatePointsResponse Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                GetUpdatePointsResponse e = ((GetUpdatePointsResponse)(this.results[0]));
-                return e;
+                return ((GetUpdatePointsResponse)(this.results[0]));
             }
         }
     }
